@@ -11,6 +11,52 @@
 #include <stdlib.h>
 #include <string.h>
 
+/* The id under which the configuration calls keep each of their arguments: one id per meaning. */
+enum attribute_id
+{
+    ID_CENTER_FREQUENCY = 0x1001,
+    ID_CHANNEL_NUMBER = 0x1002,
+    ID_REFERENCE_LEVEL = 0x1003,
+    ID_REFERENCE_LEVEL_UNITS = 0x1004,
+    ID_EXTERNAL_ATTENUATION = 0x1005,
+    ID_CHANNEL_CONFIGURATION_MODE = 0x1006,
+    ID_NUMBER_OF_CHANNELS = 0x1007,
+    ID_SLOT_INDEX = 0x1008,
+    ID_CHANNEL_TYPE = 0x1009,
+    ID_SLOT_FORMAT = 0x100A,
+    ID_MODULATION_TYPE = 0x100B,
+    ID_CHANNELIZATION_CODE = 0x100C,
+    ID_UPLINK_SCRAMBLING_CODE = 0x100D,
+    ID_MIDAMBLE_AUTO_DETECTION_MODE = 0x100E,
+    ID_MIDAMBLE_CODE = 0x100F,
+    ID_MIDAMBLE_SHIFT = 0x1010,
+    ID_MAXIMUM_NUMBER_OF_USERS = 0x1011,
+    ID_PILOT_CODE = 0x1012,
+
+    ID_TRIGGER_TYPE = 0x2001, /* a trigger_type */
+    ID_TRIGGER_DELAY = 0x2002,
+    ID_TRIGGER_ENABLED = 0x2003,
+    ID_DIGITAL_EDGE_TRIGGER_SOURCE = 0x2004,
+    ID_DIGITAL_EDGE_TRIGGER_EDGE = 0x2005,
+    ID_IQ_POWER_EDGE_TRIGGER_SOURCE = 0x2006,
+    ID_IQ_POWER_EDGE_TRIGGER_SLOPE = 0x2007,
+    ID_IQ_POWER_EDGE_TRIGGER_LEVEL = 0x2008,
+    ID_TRIGGER_MINIMUM_QUIET_TIME_MODE = 0x2009,
+    ID_TRIGGER_MINIMUM_QUIET_TIME_DURATION = 0x200A,
+    ID_IQ_POWER_EDGE_TRIGGER_LEVEL_TYPE = 0x200B,
+
+    ID_MEASUREMENTS = 0x3001,
+    ID_ALL_TRACES_ENABLED = 0x3002
+};
+
+enum trigger_type
+{
+    TRIGGER_NONE,
+    TRIGGER_DIGITAL_EDGE,
+    TRIGGER_IQ_POWER_EDGE,
+    TRIGGER_SOFTWARE_EDGE
+};
+
 enum status
 {
     E_SIGNAL_NOT_FOUND = -50001,
@@ -63,10 +109,12 @@ static attribute *attributes;
 static int32_t pending_code;
 static char pending_text[512];
 
+#define TEXT(text) ((text) ? (text) : "")
+
 static char *copy(const char *text)
 {
-    size_t size = strlen(text ? text : "") + 1;
-    return memcpy(malloc(size), text ? text : "", size);
+    size_t size = strlen(TEXT(text)) + 1;
+    return memcpy(malloc(size), TEXT(text), size);
 }
 
 /* Makes code the pending error, with a description of what was wrong; returns code. */
@@ -217,6 +265,26 @@ static void remove_attributes(const char *signal_name)
             a = &(*a)->next;
 }
 
+static result **find_result(signal_config *s, const char *name)
+{
+    result **r = &s->results;
+    while (*r && strcmp((*r)->name, TEXT(name)))
+        r = &(*r)->next;
+    return r;
+}
+
+/* The result of s named name, made with no numbers if new. */
+static result *make_result(signal_config *s, const char *name)
+{
+    result **r = find_result(s, name);
+    if (!*r)
+    {
+        *r = calloc(1, sizeof **r);
+        (*r)->name = copy(name);
+    }
+    return *r;
+}
+
 static void remove_result(result **r)
 {
     result *gone = *r;
@@ -224,6 +292,35 @@ static void remove_result(result **r)
     free(gone->name);
     free(gone->numbers);
     free(gone);
+}
+
+static void remove_results(signal_config *s)
+{
+    while (s->results)
+        remove_result(&s->results);
+}
+
+/* Keeps count numbers in the result of selector's signal named result_name, replacing its numbers
+   when reset is set, else appending to them; the measurement is then done. */
+static int32_t analyze(const char *selector, const char *result_name, double x0, double dx, const float *data,
+                       int32_t count, int32_t reset)
+{
+    signal_config *s = signal_of(selector);
+    result *r;
+    int32_t i;
+    if (!s)
+        return pending_code;
+    r = make_result(s, result_name);
+    if (reset)
+        r->count = 0;
+    r->numbers = realloc(r->numbers, (r->count + count + 1) * sizeof *r->numbers);
+    for (i = 0; i < count; i++)
+        r->numbers[r->count + i] = data[i];
+    r->count += count;
+    r->x0 = x0;
+    r->dx = dx;
+    s->done = 1;
+    return 0;
 }
 
 int32_t RFmxTDSCDMA_GetAttributeF64(void *handle, const char *selector, int32_t id, double *value)
@@ -321,8 +418,7 @@ int32_t RFmxTDSCDMA_DeleteSignalConfiguration(void *handle, const char *name)
         return fail(E_SIGNAL_NOT_FOUND, "'%s'", name);
     gone = *s;
     remove_attributes(name);
-    while (gone->results)
-        remove_result(&gone->results);
+    remove_results(gone);
     if (gone != &default_signal) /* the default signal always exists */
     {
         *s = gone->next;
@@ -353,4 +449,295 @@ int32_t RFmxTDSCDMA_GetErrorString(void *handle, int32_t code, int32_t size, cha
     else if (code)
         snprintf(text, sizeof text, "Unknown error code %d", (int)code);
     return text_out(text, size, description);
+}
+
+int32_t RFmxTDSCDMA_CfgFrequency(void *handle, const char *selector, double centerFrequency)
+{
+    return keep(selector, "d", ID_CENTER_FREQUENCY, centerFrequency);
+}
+
+int32_t RFmxTDSCDMA_CfgFrequencyChannelNumber(void *handle, const char *selector, int32_t channelNumber)
+{
+    return keep(selector, "i", ID_CHANNEL_NUMBER, channelNumber);
+}
+
+int32_t RFmxTDSCDMA_CfgReferenceLevel(void *handle, const char *selector, double referenceLevel)
+{
+    return keep(selector, "d", ID_REFERENCE_LEVEL, referenceLevel);
+}
+
+int32_t RFmxTDSCDMA_CfgReferenceLevelUnits(void *handle, const char *selector, int32_t referenceLevelUnits)
+{
+    return keep(selector, "i", ID_REFERENCE_LEVEL_UNITS, referenceLevelUnits);
+}
+
+int32_t RFmxTDSCDMA_CfgExternalAttenuation(void *handle, const char *selector, double externalAttenuation)
+{
+    return keep(selector, "d", ID_EXTERNAL_ATTENUATION, externalAttenuation);
+}
+
+int32_t RFmxTDSCDMA_CfgRF(void *handle, const char *selector, double centerFrequency, double referenceLevel,
+                          double externalAttenuation)
+{
+    return keep(selector, "ddd", ID_CENTER_FREQUENCY, centerFrequency, ID_REFERENCE_LEVEL, referenceLevel,
+                ID_EXTERNAL_ATTENUATION, externalAttenuation);
+}
+
+int32_t RFmxTDSCDMA_CfgChannelConfigurationMode(void *handle, const char *selector, int32_t channelConfigurationMode)
+{
+    return keep(selector, "i", ID_CHANNEL_CONFIGURATION_MODE, channelConfigurationMode);
+}
+
+int32_t RFmxTDSCDMA_CfgNumberOfChannels(void *handle, const char *selector, int32_t numberOfChannels)
+{
+    return keep(selector, "i", ID_NUMBER_OF_CHANNELS, numberOfChannels);
+}
+
+int32_t RFmxTDSCDMA_CfgUserDefinedChannel(void *handle, const char *selector, int32_t slotIndex, int32_t channelType,
+                                          int32_t slotFormat, int32_t modulationType, int32_t channelizationCode)
+{
+    return keep(selector, "iiiii", ID_SLOT_INDEX, slotIndex, ID_CHANNEL_TYPE, channelType, ID_SLOT_FORMAT, slotFormat,
+                ID_MODULATION_TYPE, modulationType, ID_CHANNELIZATION_CODE, channelizationCode);
+}
+
+/* Keeps the number of channels under selector, and channel i's values under <selector>/channel<i>. */
+int32_t RFmxTDSCDMA_CfgUserDefinedChannelArray(void *handle, const char *selector, const int32_t *slotIndex,
+                                               const int32_t *channelType, const int32_t *slotFormat,
+                                               const int32_t *modulationType, const int32_t *channelizationCode,
+                                               int32_t arraySize)
+{
+    int32_t i;
+    if (keep(selector, "i", ID_NUMBER_OF_CHANNELS, arraySize))
+        return pending_code;
+    for (i = 0; i < arraySize; i++)
+    {
+        char channel[512];
+        snprintf(channel, sizeof channel, "%s/channel%d", selector, (int)i);
+        RFmxTDSCDMA_CfgUserDefinedChannel(handle, channel, slotIndex[i], channelType[i], slotFormat[i],
+                                          modulationType[i], channelizationCode[i]);
+    }
+    return 0;
+}
+
+int32_t RFmxTDSCDMA_CfgUplinkScramblingCode(void *handle, const char *selector, int32_t uplinkScramblingCode)
+{
+    return keep(selector, "i", ID_UPLINK_SCRAMBLING_CODE, uplinkScramblingCode);
+}
+
+int32_t RFmxTDSCDMA_CfgMidamble(void *handle, const char *selector, int32_t midambleAutoDetectionMode,
+                                int32_t midambleCode, int32_t midambleShift)
+{
+    return keep(selector, "iii", ID_MIDAMBLE_AUTO_DETECTION_MODE, midambleAutoDetectionMode, ID_MIDAMBLE_CODE,
+                midambleCode, ID_MIDAMBLE_SHIFT, midambleShift);
+}
+
+int32_t RFmxTDSCDMA_CfgMidambleShift(void *handle, const char *selector, int32_t midambleAutoDetectionMode,
+                                     int32_t maximumNumberOfUsers, int32_t midambleShift)
+{
+    return keep(selector, "iii", ID_MIDAMBLE_AUTO_DETECTION_MODE, midambleAutoDetectionMode,
+                ID_MAXIMUM_NUMBER_OF_USERS, maximumNumberOfUsers, ID_MIDAMBLE_SHIFT, midambleShift);
+}
+
+int32_t RFmxTDSCDMA_CfgPilot(void *handle, const char *selector, int32_t pilotCode)
+{
+    return keep(selector, "i", ID_PILOT_CODE, pilotCode);
+}
+
+int32_t RFmxTDSCDMA_CfgSoftwareEdgeTrigger(void *handle, const char *selector, double triggerDelay,
+                                           int32_t enableTrigger)
+{
+    return keep(selector, "idi", ID_TRIGGER_TYPE, TRIGGER_SOFTWARE_EDGE, ID_TRIGGER_DELAY, triggerDelay,
+                ID_TRIGGER_ENABLED, enableTrigger);
+}
+
+int32_t RFmxTDSCDMA_CfgDigitalEdgeTrigger(void *handle, const char *selector, const char *digitalEdgeTriggerSource,
+                                          int32_t digitalEdgeTriggerEdge, double triggerDelay, int32_t enableTrigger)
+{
+    return keep(selector, "isidi", ID_TRIGGER_TYPE, TRIGGER_DIGITAL_EDGE, ID_DIGITAL_EDGE_TRIGGER_SOURCE,
+                digitalEdgeTriggerSource, ID_DIGITAL_EDGE_TRIGGER_EDGE, digitalEdgeTriggerEdge, ID_TRIGGER_DELAY,
+                triggerDelay, ID_TRIGGER_ENABLED, enableTrigger);
+}
+
+int32_t RFmxTDSCDMA_CfgIQPowerEdgeTrigger(void *handle, const char *selector, const char *iqPowerEdgeTriggerSource,
+                                          int32_t iqPowerEdgeTriggerSlope, double iqPowerEdgeTriggerLevel,
+                                          double triggerDelay, int32_t triggerMinimumQuietTimeMode,
+                                          double triggerMinimumQuietTimeDuration, int32_t iqPowerEdgeTriggerLevelType,
+                                          int32_t enableTrigger)
+{
+    return keep(selector, "isiddidii", ID_TRIGGER_TYPE, TRIGGER_IQ_POWER_EDGE, ID_IQ_POWER_EDGE_TRIGGER_SOURCE,
+                iqPowerEdgeTriggerSource, ID_IQ_POWER_EDGE_TRIGGER_SLOPE, iqPowerEdgeTriggerSlope,
+                ID_IQ_POWER_EDGE_TRIGGER_LEVEL, iqPowerEdgeTriggerLevel, ID_TRIGGER_DELAY, triggerDelay,
+                ID_TRIGGER_MINIMUM_QUIET_TIME_MODE, triggerMinimumQuietTimeMode,
+                ID_TRIGGER_MINIMUM_QUIET_TIME_DURATION, triggerMinimumQuietTimeDuration,
+                ID_IQ_POWER_EDGE_TRIGGER_LEVEL_TYPE, iqPowerEdgeTriggerLevelType, ID_TRIGGER_ENABLED, enableTrigger);
+}
+
+int32_t RFmxTDSCDMA_DisableTrigger(void *handle, const char *selector)
+{
+    return keep(selector, "i", ID_TRIGGER_TYPE, TRIGGER_NONE);
+}
+
+/* Succeeds when some signal has a software edge trigger configured with enableTrigger set. */
+int32_t RFmxTDSCDMA_SendSoftwareEdgeTrigger(void *handle)
+{
+    attribute *a, *enabled;
+    for (a = attributes; a; a = a->next)
+        if (a->id == ID_TRIGGER_TYPE && a->type == 'i' && a->i32 == TRIGGER_SOFTWARE_EDGE
+            && (enabled = *find_attribute(a->selector, ID_TRIGGER_ENABLED)) && enabled->type == 'i' && enabled->i32)
+            return 0;
+    return fail(E_NO_TRIGGER, "no signal has an enabled software edge trigger");
+}
+
+int32_t RFmxTDSCDMA_SelectMeasurements(void *handle, const char *selector, int32_t measurement, int32_t enableAllTraces)
+{
+    return keep(selector, "ii", ID_MEASUREMENTS, measurement, ID_ALL_TRACES_ENABLED, enableAllTraces);
+}
+
+int32_t RFmxTDSCDMA_Commit(void *handle, const char *selector)
+{
+    return signal_of(selector) ? 0 : pending_code;
+}
+
+int32_t RFmxTDSCDMA_Initiate(void *handle, const char *selector, const char *resultName)
+{
+    signal_config *s = signal_of(selector);
+    if (!s)
+        return pending_code;
+    make_result(s, resultName);
+    s->done = 1;
+    return 0;
+}
+
+int32_t RFmxTDSCDMA_WaitForMeasurementComplete(void *handle, const char *selector, double timeout)
+{
+    signal_config *s = signal_of(selector);
+    if (!s)
+        return pending_code;
+    return s->done ? 0 : fail(E_NOT_DONE, "signal '%s'", s->name);
+}
+
+int32_t RFmxTDSCDMA_CheckMeasurementStatus(void *handle, const char *selector, int32_t *done)
+{
+    signal_config *s = signal_of(selector);
+    if (!s)
+        return pending_code;
+    *done = s->done;
+    return 0;
+}
+
+int32_t RFmxTDSCDMA_AbortMeasurements(void *handle, const char *selector)
+{
+    signal_config *s = signal_of(selector);
+    if (!s)
+        return pending_code;
+    s->done = 0;
+    return 0;
+}
+
+int32_t RFmxTDSCDMA_ResetToDefault(void *handle, const char *selector)
+{
+    signal_config *s = signal_of(selector);
+    if (!s)
+        return pending_code;
+    remove_attributes(s->name);
+    return 0;
+}
+
+/* Sets the reference level to the largest number kept in the signal's results. */
+int32_t RFmxTDSCDMA_AutoLevel(void *handle, const char *selector, double measurementInterval, double *referenceLevel)
+{
+    signal_config *s = signal_of(selector);
+    result *r;
+    int32_t i, found = 0;
+    if (!s)
+        return pending_code;
+    for (r = s->results; r; r = r->next)
+        for (i = 0; i < r->count; i++)
+            if (!found++ || r->numbers[i] > *referenceLevel)
+                *referenceLevel = r->numbers[i];
+    if (!found)
+        return fail(E_NO_DATA, "signal '%s' has no analyzed numbers", s->name);
+    return keep(selector, "d", ID_REFERENCE_LEVEL, *referenceLevel);
+}
+
+/* The names of the signal's results other than the default one, joined by commas. */
+int32_t RFmxTDSCDMA_GetAllNamedResultNames(void *handle, const char *selector, char *resultNames,
+                                           int32_t resultNamesBufferSize, int32_t *actualResultNamesSize,
+                                           int32_t *defaultResultExists)
+{
+    signal_config *s = signal_of(selector);
+    result *r;
+    size_t length = 1;
+    char *names;
+    int32_t status;
+    if (!s)
+        return pending_code;
+    for (r = s->results; r; r = r->next)
+        length += strlen(r->name) + 1;
+    names = calloc(length, 1);
+    *defaultResultExists = 0;
+    for (r = s->results; r; r = r->next)
+        if (!*r->name)
+            *defaultResultExists = 1;
+        else
+            strcat(strcat(names, *names ? "," : ""), r->name);
+    *actualResultNamesSize = (int32_t)strlen(names) + 1;
+    status = text_out(names, resultNamesBufferSize, resultNames);
+    free(names);
+    return resultNames && resultNamesBufferSize > 0 ? status : 0;
+}
+
+int32_t RFmxTDSCDMA_ClearNamedResult(void *handle, const char *selector)
+{
+    signal_config *s = signal_of(selector);
+    char name[256];
+    result **r;
+    if (!s)
+        return pending_code;
+    r = find_result(s, field(selector, "result::", name, sizeof name));
+    if (!*r)
+        return fail(E_RESULT_NOT_FOUND, "'%s' of signal '%s'", name, s->name);
+    remove_result(r);
+    return 0;
+}
+
+int32_t RFmxTDSCDMA_ClearAllNamedResults(void *handle, const char *selector)
+{
+    signal_config *s = signal_of(selector);
+    if (!s)
+        return pending_code;
+    remove_results(s);
+    return 0;
+}
+
+/* The I/Q calls take a ComplexSingle array as pairs of floats, real part first. */
+int32_t RFmxTDSCDMA_AnalyzeIQ(void *handle, const char *selector, const char *resultName, double x0, double dx,
+                              const float *complexWaveformData, int32_t arraySize, int32_t reset,
+                              int32_t *averagingDone)
+{
+    int32_t status = analyze(selector, resultName, x0, dx, complexWaveformData, 2 * arraySize, reset);
+    *averagingDone = status == 0;
+    return status;
+}
+
+int32_t RFmxTDSCDMA_AnalyzeIQ1Waveform(void *handle, const char *selector, const char *resultName, double x0, double dx,
+                                       const float *complexWaveformData, int32_t arraySize, int32_t reset,
+                                       int64_t reserved)
+{
+    return analyze(selector, resultName, x0, dx, complexWaveformData, 2 * arraySize, reset);
+}
+
+int32_t RFmxTDSCDMA_AnalyzeSpectrum(void *handle, const char *selector, const char *resultName, double x0, double dx,
+                                    const float *spectrumData, int32_t arraySize, int32_t reset, int32_t *averagingDone)
+{
+    int32_t status = analyze(selector, resultName, x0, dx, spectrumData, arraySize, reset);
+    *averagingDone = status == 0;
+    return status;
+}
+
+int32_t RFmxTDSCDMA_AnalyzeSpectrum1Waveform(void *handle, const char *selector, const char *resultName, double x0,
+                                             double dx, const float *spectrumData, int32_t arraySize, int32_t reset,
+                                             int64_t reserved)
+{
+    return analyze(selector, resultName, x0, dx, spectrumData, arraySize, reset);
 }

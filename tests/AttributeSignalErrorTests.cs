@@ -1,6 +1,6 @@
-using NationalInstruments.RFmx.InstrMX.Internal;
 using Xunit;
 using static NationalInstruments.RFmx.TdscdmaMX.Internal.RFmxTdscdmaMXNativeMethods;
+using static NationalInstruments.RFmx.TdscdmaMX.Tests.StandIn;
 
 // The native stand-in keeps one shared state for the process.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -9,8 +9,6 @@ namespace NationalInstruments.RFmx.TdscdmaMX.Tests
 {
     public class AttributeSignalErrorTests
     {
-        static readonly RFmxInstrMXHandle Handle = default;
-
         [Fact]
         public void AttributesAreKeptUntilReset()
         {
