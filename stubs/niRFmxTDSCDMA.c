@@ -46,7 +46,35 @@ enum attribute_id
     ID_IQ_POWER_EDGE_TRIGGER_LEVEL_TYPE = 0x200B,
 
     ID_MEASUREMENTS = 0x3001,
-    ID_ALL_TRACES_ENABLED = 0x3002
+    ID_ALL_TRACES_ENABLED = 0x3002,
+
+    /* A measurement's setting is kept under the measurement's id plus the setting's. */
+    ID_MODACC = 0x4000,
+    ID_CDA = 0x5000,
+    ID_PVT = 0x6000,
+    ID_SLOT_POWER = 0x7000,
+    ID_ACP = 0x8000,
+    ID_OBW = 0x9000,
+    ID_SEM = 0xA000,
+    ID_CHP = 0xB000,
+    ID_AVERAGING_ENABLED = 1,
+    ID_AVERAGING_COUNT = 2,
+    ID_AVERAGING_TYPE = 3,
+    ID_MEASUREMENT_METHOD = 4,
+    ID_RBW_AUTO = 5,
+    ID_RBW = 6,
+    ID_RBW_FILTER_TYPE = 7,
+    ID_SWEEP_TIME_AUTO = 8,
+    ID_SWEEP_TIME_INTERVAL = 9,
+    ID_SYNCHRONIZATION_MODE = 10,
+    ID_MEASUREMENT_OFFSET = 11,
+    ID_MEASUREMENT_LENGTH = 12,
+    ID_SLOT_TYPE = 13,
+    ID_SPREADING_FACTOR = 14,
+    ID_MEASUREMENT_CHANNELIZATION_CODE = 15,
+    ID_POWER_UNIT = 16,
+    ID_NOISE_COMPENSATION_ENABLED = 17,
+    ID_NUMBER_OF_OFFSETS = 18
 };
 
 enum trigger_type
@@ -321,6 +349,111 @@ static int32_t analyze(const char *selector, const char *result_name, double x0,
     r->dx = dx;
     s->done = 1;
     return 0;
+}
+
+/* The result that selector names, with numbers, or NULL with the pending error set. */
+static result *fetched(const char *selector)
+{
+    signal_config *s = signal_of(selector);
+    char name[256];
+    result *r;
+    if (!s)
+        return NULL;
+    r = *find_result(s, field(selector, "result::", name, sizeof name));
+    if (!r)
+        fail(E_RESULT_NOT_FOUND, "'%s' (selector '%s')", name, selector);
+    else if (!r->count)
+        fail(E_NO_DATA, "result '%s' (selector '%s')", name, selector);
+    return r && r->count ? r : NULL;
+}
+
+/* Number k of a result, counting round its numbers. */
+#define V(r, k) ((r)->numbers[(k) % (r)->count])
+
+/* A fetch of single values: output k, a double * ('d') or an int32_t * ('i') in format, gets V(k). */
+static int32_t fetch_values(const char *selector, const char *format, ...)
+{
+    result *r = fetched(selector);
+    va_list args;
+    int32_t k;
+    if (!r)
+        return pending_code;
+    va_start(args, format);
+    for (k = 0; format[k]; k++)
+        if (format[k] == 'd')
+            *va_arg(args, double *) = V(r, k);
+        else
+            *va_arg(args, int32_t *) = (int32_t)V(r, k);
+    va_end(args);
+    return 0;
+}
+
+/* A fetch of arrays. Each output in format is an array of double ('d'), float ('f'), int32_t ('i') or
+   ComplexSingle ('c', two numbers an element); an element of all the outputs takes width numbers, and
+   output j's element i starts at number start + i * width + the numbers of the outputs before j. At
+   most arraySize elements, and no more than there are, go into each buffer that is not NULL. x0 and
+   dx, where given, get those of the Analyze call. */
+static int32_t fetch_arrays(const char *selector, int32_t start, double *x0, double *dx, int32_t arraySize,
+                            int32_t *actualArraySize, const char *format, ...)
+{
+    result *r = fetched(selector);
+    va_list args;
+    int32_t width = 0, offset = 0, i;
+    const char *output;
+    if (!r)
+        return pending_code;
+    for (output = format; *output; output++)
+        width += *output == 'c' ? 2 : 1;
+    *actualArraySize = r->count / width;
+    if (arraySize > *actualArraySize)
+        arraySize = *actualArraySize;
+    if (x0)
+        *x0 = r->x0;
+    if (dx)
+        *dx = r->dx;
+    va_start(args, format);
+    for (output = format; *output; offset += *output++ == 'c' ? 2 : 1)
+    {
+        void *buffer = va_arg(args, void *);
+        for (i = 0; buffer && i < arraySize; i++)
+        {
+            int32_t k = start + i * width + offset;
+            if (*output == 'd')
+                ((double *)buffer)[i] = V(r, k);
+            else if (*output == 'i')
+                ((int32_t *)buffer)[i] = (int32_t)V(r, k);
+            else if (*output == 'f')
+                ((float *)buffer)[i] = (float)V(r, k);
+            else
+            {
+                ((float *)buffer)[2 * i] = (float)V(r, k);
+                ((float *)buffer)[2 * i + 1] = (float)V(r, k + 1);
+            }
+        }
+    }
+    va_end(args);
+    return 0;
+}
+
+/* The trace fetches of one float array, with x0 and dx (XY_TRACE) or without (TRACE). */
+#define TRACE(name)                                                                                        \
+    int32_t RFmxTDSCDMA_##name(void *handle, const char *selector, double timeout, float *trace,            \
+                               int32_t arraySize, int32_t *actualArraySize)                                 \
+    {                                                                                                       \
+        return fetch_arrays(selector, 0, NULL, NULL, arraySize, actualArraySize, "f", trace);               \
+    }
+#define XY_TRACE(name)                                                                                      \
+    int32_t RFmxTDSCDMA_##name(void *handle, const char *selector, double timeout, double *x0, double *dx,  \
+                               float *trace, int32_t arraySize, int32_t *actualArraySize)                   \
+    {                                                                                                       \
+        return fetch_arrays(selector, 0, x0, dx, arraySize, actualArraySize, "f", trace);                   \
+    }
+
+static int32_t cfg_averaging(const char *selector, int32_t measurement, int32_t averagingEnabled,
+                             int32_t averagingCount, int32_t averagingType)
+{
+    return keep(selector, "iii", measurement + ID_AVERAGING_ENABLED, averagingEnabled,
+                measurement + ID_AVERAGING_COUNT, averagingCount, measurement + ID_AVERAGING_TYPE, averagingType);
 }
 
 int32_t RFmxTDSCDMA_GetAttributeF64(void *handle, const char *selector, int32_t id, double *value)
@@ -740,4 +873,244 @@ int32_t RFmxTDSCDMA_AnalyzeSpectrum1Waveform(void *handle, const char *selector,
                                              int64_t reserved)
 {
     return analyze(selector, resultName, x0, dx, spectrumData, arraySize, reset);
+}
+
+int32_t RFmxTDSCDMA_ModAccCfgSynchronizationModeAndInterval(void *handle, const char *selector,
+                                                            int32_t synchronizationMode, int32_t measurementOffset,
+                                                            int32_t measurementLength)
+{
+    return keep(selector, "iii", ID_MODACC + ID_SYNCHRONIZATION_MODE, synchronizationMode,
+                ID_MODACC + ID_MEASUREMENT_OFFSET, measurementOffset, ID_MODACC + ID_MEASUREMENT_LENGTH,
+                measurementLength);
+}
+
+int32_t RFmxTDSCDMA_ModAccCfgAveraging(void *handle, const char *selector, int32_t averagingEnabled,
+                                       int32_t averagingCount)
+{
+    return keep(selector, "ii", ID_MODACC + ID_AVERAGING_ENABLED, averagingEnabled, ID_MODACC + ID_AVERAGING_COUNT,
+                averagingCount);
+}
+
+int32_t RFmxTDSCDMA_ModAccCfgSlotType(void *handle, const char *selector, int32_t slotType)
+{
+    return keep(selector, "i", ID_MODACC + ID_SLOT_TYPE, slotType);
+}
+
+int32_t RFmxTDSCDMA_ModAccFetchCompositeEVM(void *handle, const char *selector, double timeout, double *rmsCompositeEvm,
+                                            double *peakCompositeEvm, double *compositeRho, double *frequencyError,
+                                            double *chipRateError, double *rmsCompositeMagnitudeError,
+                                            double *rmsCompositePhaseError)
+{
+    return fetch_values(selector, "ddddddd", rmsCompositeEvm, peakCompositeEvm, compositeRho, frequencyError,
+                        chipRateError, rmsCompositeMagnitudeError, rmsCompositePhaseError);
+}
+
+/* The data, midamble and pilot EVM fetches share one shape. */
+#define EVM_FETCH(name)                                                                                     \
+    int32_t RFmxTDSCDMA_##name(void *handle, const char *selector, double timeout, double *rmsEvm,          \
+                               double *peakEvm, double *rho, double *rmsMagnitudeError, double *rmsPhaseError) \
+    {                                                                                                       \
+        return fetch_values(selector, "ddddd", rmsEvm, peakEvm, rho, rmsMagnitudeError, rmsPhaseError);     \
+    }
+EVM_FETCH(ModAccFetchDataEVM)
+EVM_FETCH(ModAccFetchMidambleEVM)
+EVM_FETCH(ModAccFetchPilotEVM)
+
+int32_t RFmxTDSCDMA_ModAccFetchIQImpairments(void *handle, const char *selector, double timeout, double *iqOriginOffset,
+                                             double *iqGainImbalance, double *iqQuadratureError)
+{
+    return fetch_values(selector, "ddd", iqOriginOffset, iqGainImbalance, iqQuadratureError);
+}
+
+int32_t RFmxTDSCDMA_ModAccFetchMidambleAndDataPower(void *handle, const char *selector, double timeout,
+                                                    double *midamblePower, double *dataField1Power,
+                                                    double *dataField2Power)
+{
+    return fetch_values(selector, "ddd", midamblePower, dataField1Power, dataField2Power);
+}
+
+int32_t RFmxTDSCDMA_ModAccFetchDataCDE(void *handle, const char *selector, double timeout, double *maximumPeakDataCde,
+                                       int32_t *peakDataCdeSpreadingFactor, int32_t *peakDataCdeCode)
+{
+    return fetch_values(selector, "dii", maximumPeakDataCde, peakDataCdeSpreadingFactor, peakDataCdeCode);
+}
+
+int32_t RFmxTDSCDMA_ModAccFetchDataActiveCDE(void *handle, const char *selector, double timeout,
+                                             double *maximumPeakDataActiveCde, int32_t *peakDataActiveCdeSpreadingFactor,
+                                             int32_t *peakDataActiveCdeCode, int32_t *peakDataActiveCdeNumberOfChannels)
+{
+    return fetch_values(selector, "diii", maximumPeakDataActiveCde, peakDataActiveCdeSpreadingFactor,
+                        peakDataActiveCdeCode, peakDataActiveCdeNumberOfChannels);
+}
+
+int32_t RFmxTDSCDMA_ModAccFetchDataRCDE(void *handle, const char *selector, double timeout, double *maximumPeakDataRcde,
+                                        int32_t *peakDataRcdeSpreadingFactor, int32_t *peakDataRcdeCode)
+{
+    return fetch_values(selector, "dii", maximumPeakDataRcde, peakDataRcdeSpreadingFactor, peakDataRcdeCode);
+}
+
+int32_t RFmxTDSCDMA_ModAccFetchDetectedChannel(void *handle, const char *selector, double timeout,
+                                               int32_t *detectedSlotIndex, int32_t *detectedSpreadingFactor,
+                                               int32_t *detectedModulationType, int32_t *detectedChannelizationCode)
+{
+    return fetch_values(selector, "iiii", detectedSlotIndex, detectedSpreadingFactor, detectedModulationType,
+                        detectedChannelizationCode);
+}
+
+int32_t RFmxTDSCDMA_ModAccFetchNumberOfDetectedChannels(void *handle, const char *selector, double timeout,
+                                                        int32_t *numberOfDetectedChannels)
+{
+    return fetch_values(selector, "i", numberOfDetectedChannels);
+}
+
+int32_t RFmxTDSCDMA_ModAccFetchDetectedChannelArray(void *handle, const char *selector, double timeout,
+                                                    int32_t *detectedSlotIndex, int32_t *detectedSpreadingFactor,
+                                                    int32_t *detectedModulationType,
+                                                    int32_t *detectedChannelizationCode, int32_t arraySize,
+                                                    int32_t *actualArraySize)
+{
+    return fetch_arrays(selector, 0, NULL, NULL, arraySize, actualArraySize, "iiii", detectedSlotIndex,
+                        detectedSpreadingFactor, detectedModulationType, detectedChannelizationCode);
+}
+
+XY_TRACE(ModAccFetchEVMTrace)
+XY_TRACE(ModAccFetchMagnitudeErrorTrace)
+XY_TRACE(ModAccFetchPhaseErrorTrace)
+XY_TRACE(ModAccFetchMaximumEVMTrace)
+XY_TRACE(ModAccFetchMaximumMagnitudeErrorTrace)
+XY_TRACE(ModAccFetchMaximumPhaseErrorTrace)
+TRACE(ModAccFetchCodeDomainErrorTrace)
+TRACE(ModAccFetchMaximumCodeDomainErrorTrace)
+
+int32_t RFmxTDSCDMA_ModAccFetchConstellationTrace(void *handle, const char *selector, double timeout,
+                                                  float *constellation, int32_t arraySize, int32_t *actualArraySize)
+{
+    return fetch_arrays(selector, 0, NULL, NULL, arraySize, actualArraySize, "c", constellation);
+}
+
+int32_t RFmxTDSCDMA_CDACfgSynchronizationModeAndOffset(void *handle, const char *selector, int32_t synchronizationMode,
+                                                       int32_t measurementOffset)
+{
+    return keep(selector, "ii", ID_CDA + ID_SYNCHRONIZATION_MODE, synchronizationMode, ID_CDA + ID_MEASUREMENT_OFFSET,
+                measurementOffset);
+}
+
+int32_t RFmxTDSCDMA_CDACfgMeasurementChannel(void *handle, const char *selector, int32_t spreadingFactor,
+                                             int32_t channelizationCode)
+{
+    return keep(selector, "ii", ID_CDA + ID_SPREADING_FACTOR, spreadingFactor,
+                ID_CDA + ID_MEASUREMENT_CHANNELIZATION_CODE, channelizationCode);
+}
+
+int32_t RFmxTDSCDMA_CDACfgPowerUnit(void *handle, const char *selector, int32_t powerUnit)
+{
+    return keep(selector, "i", ID_CDA + ID_POWER_UNIT, powerUnit);
+}
+
+int32_t RFmxTDSCDMA_CDACfgAveraging(void *handle, const char *selector, int32_t averagingEnabled, int32_t averagingCount)
+{
+    return keep(selector, "ii", ID_CDA + ID_AVERAGING_ENABLED, averagingEnabled, ID_CDA + ID_AVERAGING_COUNT,
+                averagingCount);
+}
+
+int32_t RFmxTDSCDMA_CDAFetchIQImpairments(void *handle, const char *selector, double timeout, double *iqOriginOffset,
+                                          double *iqGainImbalance, double *iqQuadratureError)
+{
+    return fetch_values(selector, "ddd", iqOriginOffset, iqGainImbalance, iqQuadratureError);
+}
+
+int32_t RFmxTDSCDMA_CDAFetchCodeDomainPower(void *handle, const char *selector, double timeout, double *meanTotalPower,
+                                            double *meanTotalActivePower, double *meanActivePower,
+                                            double *maximumPeakActivePower, double *meanInactivePower,
+                                            double *maximumPeakInactivePower)
+{
+    return fetch_values(selector, "dddddd", meanTotalPower, meanTotalActivePower, meanActivePower,
+                        maximumPeakActivePower, meanInactivePower, maximumPeakInactivePower);
+}
+
+int32_t RFmxTDSCDMA_CDAFetchSymbolEVM(void *handle, const char *selector, double timeout, double *meanRmsSymbolEvm,
+                                      double *maximumPeakSymbolEvm, double *frequencyError, double *chipRateError,
+                                      double *meanRmsSymbolMagnitudeError, double *meanRmsSymbolPhaseError,
+                                      double *meanSymbolPower)
+{
+    return fetch_values(selector, "ddddddd", meanRmsSymbolEvm, maximumPeakSymbolEvm, frequencyError, chipRateError,
+                        meanRmsSymbolMagnitudeError, meanRmsSymbolPhaseError, meanSymbolPower);
+}
+
+TRACE(CDAFetchMeanSymbolEVMTrace)
+TRACE(CDAFetchMeanSymbolMagnitudeErrorTrace)
+TRACE(CDAFetchMeanSymbolPhaseErrorTrace)
+TRACE(CDAFetchMeanCodeDomainPowerTrace)
+TRACE(CDAFetchMaximumSymbolEVMTrace)
+TRACE(CDAFetchMaximumSymbolMagnitudeErrorTrace)
+TRACE(CDAFetchMaximumSymbolPhaseErrorTrace)
+TRACE(CDAFetchMaximumCodeDomainPowerTrace)
+
+int32_t RFmxTDSCDMA_CDAFetchSymbolConstellationTrace(void *handle, const char *selector, double timeout,
+                                                     float *symbolConstellation, int32_t arraySize,
+                                                     int32_t *actualArraySize)
+{
+    return fetch_arrays(selector, 0, NULL, NULL, arraySize, actualArraySize, "c", symbolConstellation);
+}
+
+int32_t RFmxTDSCDMA_PVTCfgMeasurementMethod(void *handle, const char *selector, int32_t measurementMethod)
+{
+    return keep(selector, "i", ID_PVT + ID_MEASUREMENT_METHOD, measurementMethod);
+}
+
+int32_t RFmxTDSCDMA_PVTCfgAveraging(void *handle, const char *selector, int32_t averagingEnabled, int32_t averagingCount,
+                                    int32_t averagingType)
+{
+    return cfg_averaging(selector, ID_PVT, averagingEnabled, averagingCount, averagingType);
+}
+
+int32_t RFmxTDSCDMA_PVTFetchMeasurementStatus(void *handle, const char *selector, double timeout,
+                                              int32_t *measurementStatus)
+{
+    return fetch_values(selector, "i", measurementStatus);
+}
+
+int32_t RFmxTDSCDMA_PVTFetchPowers(void *handle, const char *selector, double timeout, double *meanAbsoluteOnPower,
+                                   double *meanAbsoluteOffPower)
+{
+    return fetch_values(selector, "dd", meanAbsoluteOnPower, meanAbsoluteOffPower);
+}
+
+int32_t RFmxTDSCDMA_PVTFetchSegmentMeasurement(void *handle, const char *selector, double timeout,
+                                               int32_t *segmentStatus, double *segmentMargin, double *segmentMarginTime,
+                                               double *segmentMeanAbsolutePower, double *segmentMaximumAbsolutePower,
+                                               double *segmentMinimumAbsolutePower)
+{
+    return fetch_values(selector, "iddddd", segmentStatus, segmentMargin, segmentMarginTime, segmentMeanAbsolutePower,
+                        segmentMaximumAbsolutePower, segmentMinimumAbsolutePower);
+}
+
+int32_t RFmxTDSCDMA_PVTFetchSegmentMeasurementArray(void *handle, const char *selector, double timeout,
+                                                    int32_t *segmentStatus, double *segmentMargin,
+                                                    double *segmentMarginTime, double *segmentMeanAbsolutePower,
+                                                    double *segmentMaximumAbsolutePower,
+                                                    double *segmentMinimumAbsolutePower, int32_t arraySize,
+                                                    int32_t *actualArraySize)
+{
+    return fetch_arrays(selector, 0, NULL, NULL, arraySize, actualArraySize, "iddddd", segmentStatus, segmentMargin,
+                        segmentMarginTime, segmentMeanAbsolutePower, segmentMaximumAbsolutePower,
+                        segmentMinimumAbsolutePower);
+}
+
+int32_t RFmxTDSCDMA_PVTFetchSignalPowerTrace(void *handle, const char *selector, double timeout, double *x0, double *dx,
+                                             float *signalPower, float *absoluteLimit, int32_t arraySize,
+                                             int32_t *actualArraySize)
+{
+    return fetch_arrays(selector, 0, x0, dx, arraySize, actualArraySize, "ff", signalPower, absoluteLimit);
+}
+
+int32_t RFmxTDSCDMA_SlotPowerCfgMeasurementLength(void *handle, const char *selector, int32_t measurementLength)
+{
+    return keep(selector, "i", ID_SLOT_POWER + ID_MEASUREMENT_LENGTH, measurementLength);
+}
+
+int32_t RFmxTDSCDMA_SlotPowerFetchPowers(void *handle, const char *selector, double timeout, double *slotPower,
+                                         double *slotPowerDelta, int32_t arraySize, int32_t *actualArraySize)
+{
+    return fetch_arrays(selector, 0, NULL, NULL, arraySize, actualArraySize, "dd", slotPower, slotPowerDelta);
 }

@@ -21,6 +21,16 @@ namespace NationalInstruments.RFmx.TdscdmaMX.Tests
             TriggerMinimumQuietTimeMode = 0x2009, TriggerMinimumQuietTimeDuration = 0x200A,
             IQPowerEdgeTriggerLevelType = 0x200B, IQPowerEdgeTrigger = 2;
 
+        // A measurement's setting: the measurement's id plus the setting's.
+        internal const int ModAcc = 0x4000, Cda = 0x5000, Pvt = 0x6000, SlotPower = 0x7000, Acp = 0x8000,
+            Obw = 0x9000, Sem = 0xA000, Chp = 0xB000;
+
+        internal const int AveragingEnabled = 1, AveragingCount = 2, AveragingType = 3, MeasurementMethod = 4,
+            RbwAuto = 5, Rbw = 6, RbwFilterType = 7, SweepTimeAuto = 8, SweepTimeInterval = 9,
+            SynchronizationMode = 10, MeasurementOffset = 11, MeasurementLength = 12, SlotType = 13,
+            SpreadingFactor = 14, MeasurementChannelizationCode = 15, PowerUnit = 16,
+            NoiseCompensationEnabled = 17, NumberOfOffsets = 18;
+
         internal static double F64(string selector, int id)
         {
             Assert.Equal(0, GetAttributeF64(Handle, selector, id, out double value));
