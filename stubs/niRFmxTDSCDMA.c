@@ -456,6 +456,20 @@ static int32_t cfg_averaging(const char *selector, int32_t measurement, int32_t 
                 measurement + ID_AVERAGING_COUNT, averagingCount, measurement + ID_AVERAGING_TYPE, averagingType);
 }
 
+static int32_t cfg_rbw_filter(const char *selector, int32_t measurement, int32_t rbwAuto, double rbw,
+                              int32_t rbwFilterType)
+{
+    return keep(selector, "idi", measurement + ID_RBW_AUTO, rbwAuto, measurement + ID_RBW, rbw,
+                measurement + ID_RBW_FILTER_TYPE, rbwFilterType);
+}
+
+static int32_t cfg_sweep_time(const char *selector, int32_t measurement, int32_t sweepTimeAuto,
+                              double sweepTimeInterval)
+{
+    return keep(selector, "id", measurement + ID_SWEEP_TIME_AUTO, sweepTimeAuto, measurement + ID_SWEEP_TIME_INTERVAL,
+                sweepTimeInterval);
+}
+
 int32_t RFmxTDSCDMA_GetAttributeF64(void *handle, const char *selector, int32_t id, double *value)
 {
     attribute *a = get(selector, id, 'd');
@@ -1114,3 +1128,190 @@ int32_t RFmxTDSCDMA_SlotPowerFetchPowers(void *handle, const char *selector, dou
 {
     return fetch_arrays(selector, 0, NULL, NULL, arraySize, actualArraySize, "dd", slotPower, slotPowerDelta);
 }
+
+int32_t RFmxTDSCDMA_ACPCfgAveraging(void *handle, const char *selector, int32_t averagingEnabled, int32_t averagingCount,
+                                    int32_t averagingType)
+{
+    return cfg_averaging(selector, ID_ACP, averagingEnabled, averagingCount, averagingType);
+}
+
+int32_t RFmxTDSCDMA_ACPCfgMeasurementMethod(void *handle, const char *selector, int32_t measurementMethod)
+{
+    return keep(selector, "i", ID_ACP + ID_MEASUREMENT_METHOD, measurementMethod);
+}
+
+int32_t RFmxTDSCDMA_ACPCfgNoiseCompensationEnabled(void *handle, const char *selector, int32_t noiseCompensationEnabled)
+{
+    return keep(selector, "i", ID_ACP + ID_NOISE_COMPENSATION_ENABLED, noiseCompensationEnabled);
+}
+
+int32_t RFmxTDSCDMA_ACPCfgNumberOfOffsets(void *handle, const char *selector, int32_t numberOfOffsets)
+{
+    return keep(selector, "i", ID_ACP + ID_NUMBER_OF_OFFSETS, numberOfOffsets);
+}
+
+int32_t RFmxTDSCDMA_ACPCfgRBWFilter(void *handle, const char *selector, int32_t rbwAuto, double rbw, int32_t rbwFilterType)
+{
+    return cfg_rbw_filter(selector, ID_ACP, rbwAuto, rbw, rbwFilterType);
+}
+
+int32_t RFmxTDSCDMA_ACPCfgSweepTime(void *handle, const char *selector, int32_t sweepTimeAuto, double sweepTimeInterval)
+{
+    return cfg_sweep_time(selector, ID_ACP, sweepTimeAuto, sweepTimeInterval);
+}
+
+int32_t RFmxTDSCDMA_ACPFetchCarrierAbsolutePower(void *handle, const char *selector, double timeout,
+                                                 double *carrierAbsolutePower)
+{
+    return fetch_values(selector, "d", carrierAbsolutePower);
+}
+
+int32_t RFmxTDSCDMA_ACPFetchOffsetMeasurement(void *handle, const char *selector, double timeout,
+                                              double *lowerRelativePower, double *upperRelativePower,
+                                              double *lowerAbsolutePower, double *upperAbsolutePower)
+{
+    return fetch_values(selector, "dddd", lowerRelativePower, upperRelativePower, lowerAbsolutePower,
+                        upperAbsolutePower);
+}
+
+int32_t RFmxTDSCDMA_ACPFetchOffsetMeasurementArray(void *handle, const char *selector, double timeout,
+                                                   double *lowerRelativePower, double *upperRelativePower,
+                                                   double *lowerAbsolutePower, double *upperAbsolutePower,
+                                                   int32_t arraySize, int32_t *actualArraySize)
+{
+    return fetch_arrays(selector, 0, NULL, NULL, arraySize, actualArraySize, "dddd", lowerRelativePower,
+                        upperRelativePower, lowerAbsolutePower, upperAbsolutePower);
+}
+
+XY_TRACE(ACPFetchSpectrum)
+
+/* The ACP powers traces start at number traceIndex. */
+#define ACP_POWERS_TRACE(name)                                                                              \
+    int32_t RFmxTDSCDMA_##name(void *handle, const char *selector, double timeout, int32_t traceIndex,      \
+                               double *x0, double *dx, float *trace, int32_t arraySize,                     \
+                               int32_t *actualArraySize)                                                    \
+    {                                                                                                       \
+        return fetch_arrays(selector, traceIndex, x0, dx, arraySize, actualArraySize, "f", trace);          \
+    }
+ACP_POWERS_TRACE(ACPFetchAbsolutePowersTrace)
+ACP_POWERS_TRACE(ACPFetchRelativePowersTrace)
+
+int32_t RFmxTDSCDMA_OBWCfgAveraging(void *handle, const char *selector, int32_t averagingEnabled, int32_t averagingCount,
+                                    int32_t averagingType)
+{
+    return cfg_averaging(selector, ID_OBW, averagingEnabled, averagingCount, averagingType);
+}
+
+int32_t RFmxTDSCDMA_OBWCfgRBWFilter(void *handle, const char *selector, int32_t rbwAuto, double rbw, int32_t rbwFilterType)
+{
+    return cfg_rbw_filter(selector, ID_OBW, rbwAuto, rbw, rbwFilterType);
+}
+
+int32_t RFmxTDSCDMA_OBWCfgSweepTime(void *handle, const char *selector, int32_t sweepTimeAuto, double sweepTimeInterval)
+{
+    return cfg_sweep_time(selector, ID_OBW, sweepTimeAuto, sweepTimeInterval);
+}
+
+int32_t RFmxTDSCDMA_OBWFetchMeasurement(void *handle, const char *selector, double timeout, double *occupiedBandwidth,
+                                        double *absolutePower, double *startFrequency, double *stopFrequency)
+{
+    return fetch_values(selector, "dddd", occupiedBandwidth, absolutePower, startFrequency, stopFrequency);
+}
+
+XY_TRACE(OBWFetchSpectrum)
+
+int32_t RFmxTDSCDMA_SEMCfgAveraging(void *handle, const char *selector, int32_t averagingEnabled, int32_t averagingCount,
+                                    int32_t averagingType)
+{
+    return cfg_averaging(selector, ID_SEM, averagingEnabled, averagingCount, averagingType);
+}
+
+int32_t RFmxTDSCDMA_SEMCfgSweepTime(void *handle, const char *selector, int32_t sweepTimeAuto, double sweepTimeInterval)
+{
+    return cfg_sweep_time(selector, ID_SEM, sweepTimeAuto, sweepTimeInterval);
+}
+
+int32_t RFmxTDSCDMA_SEMFetchCarrierAbsoluteIntegratedPower(void *handle, const char *selector, double timeout,
+                                                           double *carrierAbsoluteIntegratedPower)
+{
+    return fetch_values(selector, "d", carrierAbsoluteIntegratedPower);
+}
+
+int32_t RFmxTDSCDMA_SEMFetchMeasurementStatus(void *handle, const char *selector, double timeout,
+                                              int32_t *measurementStatus)
+{
+    return fetch_values(selector, "i", measurementStatus);
+}
+
+/* The lower and upper offset fetches share their shapes; side is Lower or Upper. */
+#define SEM_OFFSET_FETCHES(side)                                                                            \
+    int32_t RFmxTDSCDMA_SEMFetch##side##OffsetMargin(void *handle, const char *selector, double timeout,    \
+                                                     int32_t *measurementStatus, double *margin,            \
+                                                     double *marginFrequency, double *marginAbsolutePower,  \
+                                                     double *marginRelativePower)                           \
+    {                                                                                                       \
+        return fetch_values(selector, "idddd", measurementStatus, margin, marginFrequency,                  \
+                            marginAbsolutePower, marginRelativePower);                                      \
+    }                                                                                                       \
+    int32_t RFmxTDSCDMA_SEMFetch##side##OffsetPower(void *handle, const char *selector, double timeout,     \
+                                                    double *absoluteIntegratedPower,                        \
+                                                    double *relativeIntegratedPower, double *absolutePeakPower, \
+                                                    double *peakFrequency, double *relativePeakPower)       \
+    {                                                                                                       \
+        return fetch_values(selector, "ddddd", absoluteIntegratedPower, relativeIntegratedPower,            \
+                            absolutePeakPower, peakFrequency, relativePeakPower);                           \
+    }                                                                                                       \
+    int32_t RFmxTDSCDMA_SEMFetch##side##OffsetMarginArray(void *handle, const char *selector, double timeout, \
+                                                          int32_t *measurementStatus, double *margin,       \
+                                                          double *marginFrequency,                          \
+                                                          double *marginAbsolutePower,                      \
+                                                          double *marginRelativePower, int32_t arraySize,   \
+                                                          int32_t *actualArraySize)                         \
+    {                                                                                                       \
+        return fetch_arrays(selector, 0, NULL, NULL, arraySize, actualArraySize, "idddd", measurementStatus, \
+                            margin, marginFrequency, marginAbsolutePower, marginRelativePower);             \
+    }                                                                                                       \
+    int32_t RFmxTDSCDMA_SEMFetch##side##OffsetPowerArray(void *handle, const char *selector, double timeout, \
+                                                         double *absoluteIntegratedPower,                   \
+                                                         double *relativeIntegratedPower,                   \
+                                                         double *absolutePeakPower, double *peakFrequency,  \
+                                                         double *relativePeakPower, int32_t arraySize,      \
+                                                         int32_t *actualArraySize)                          \
+    {                                                                                                       \
+        return fetch_arrays(selector, 0, NULL, NULL, arraySize, actualArraySize, "ddddd",                   \
+                            absoluteIntegratedPower, relativeIntegratedPower, absolutePeakPower,            \
+                            peakFrequency, relativePeakPower);                                              \
+    }
+SEM_OFFSET_FETCHES(Lower)
+SEM_OFFSET_FETCHES(Upper)
+
+int32_t RFmxTDSCDMA_SEMFetchSpectrum(void *handle, const char *selector, double timeout, double *x0, double *dx,
+                                     float *spectrum, float *relativeMask, float *absoluteMask, int32_t arraySize,
+                                     int32_t *actualArraySize)
+{
+    return fetch_arrays(selector, 0, x0, dx, arraySize, actualArraySize, "fff", spectrum, relativeMask, absoluteMask);
+}
+
+int32_t RFmxTDSCDMA_CHPCfgAveraging(void *handle, const char *selector, int32_t averagingEnabled, int32_t averagingCount,
+                                    int32_t averagingType)
+{
+    return cfg_averaging(selector, ID_CHP, averagingEnabled, averagingCount, averagingType);
+}
+
+int32_t RFmxTDSCDMA_CHPCfgRBWFilter(void *handle, const char *selector, int32_t rbwAuto, double rbw, int32_t rbwFilterType)
+{
+    return cfg_rbw_filter(selector, ID_CHP, rbwAuto, rbw, rbwFilterType);
+}
+
+int32_t RFmxTDSCDMA_CHPCfgSweepTime(void *handle, const char *selector, int32_t sweepTimeAuto, double sweepTimeInterval)
+{
+    return cfg_sweep_time(selector, ID_CHP, sweepTimeAuto, sweepTimeInterval);
+}
+
+int32_t RFmxTDSCDMA_CHPFetchCarrierAbsolutePower(void *handle, const char *selector, double timeout,
+                                                 double *carrierAbsolutePower)
+{
+    return fetch_values(selector, "d", carrierAbsolutePower);
+}
+
+XY_TRACE(CHPFetchSpectrum)
