@@ -250,9 +250,10 @@ static attribute *get(const char *selector, int32_t id, char type)
     if (!signal_of(selector))
         return NULL;
     a = *find_attribute(selector, id);
-    if (!a || a->type != type)
-        fail(E_ATTRIBUTE_NOT_SET, "attribute %d of selector '%s'", id, selector);
-    return a && a->type == type ? a : NULL;
+    if (a && a->type == type)
+        return a;
+    fail(E_ATTRIBUTE_NOT_SET, "attribute %d of selector '%s'", id, selector);
+    return NULL;
 }
 
 /* Keeps each (id, value) pair that follows as an attribute of selector; format gives each value's
