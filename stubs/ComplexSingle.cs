@@ -1,5 +1,5 @@
-// Stand-in for the single-precision complex sample type of the NationalInstruments common library,
-// which this machine lacks: a real part then an imaginary part, laid out as the native driver reads them.
+// Stand-in for the single-precision complex sample type that the wrappers pass, which this machine
+// lacks: a real part then an imaginary part, laid out as the native driver reads them.
 using System.Runtime.InteropServices;
 
 namespace NationalInstruments

@@ -1,4 +1,5 @@
-// Stand-in for the instrument session handle of the RFmx instrument library, which this machine lacks.
+// Stand-in for the instrument session handle of the instrument library that the wrappers' usings name,
+// which this machine lacks.
 // It only carries the native pointer; the stand-in driver (niRFmxTDSCDMA.c) ignores it.
 using System;
 using System.Runtime.InteropServices;

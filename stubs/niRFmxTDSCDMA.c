@@ -1,9 +1,9 @@
 /*
  * Stand-in for the native TD-SCDMA measurement driver that the wrappers import as niRFmxTDSCDMA.dll,
  * and for the instrument behind it; this machine has neither. It measures no signal: it keeps signals,
- * attributes and results in memory for the life of the process, as shared/stand-in.md describes, and
- * its fetches hand back the numbers that the Analyze calls kept. There is one simulated instrument and
- * the handle is ignored. The state is unguarded: callers run one at a time.
+ * attributes and results in memory for the life of the process, and its fetches hand back the numbers
+ * that the Analyze calls kept. There is one simulated instrument and the handle is ignored. The state
+ * is unguarded: callers run one at a time.
  */
 #include <stdarg.h>
 #include <stdint.h>
