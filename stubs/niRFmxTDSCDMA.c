@@ -213,7 +213,7 @@ static void add_signal(const char *name)
 static attribute **find_attribute(const char *selector, int32_t id)
 {
     attribute **a = &attributes;
-    while (*a && ((*a)->id != id || strcmp((*a)->selector, selector)))
+    while (*a && ((*a)->id != id || strcmp((*a)->selector, TEXT(selector))))
         a = &(*a)->next;
     return a;
 }

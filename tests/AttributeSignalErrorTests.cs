@@ -25,6 +25,10 @@ namespace NationalInstruments.RFmx.TdscdmaMX.Tests
 
             Assert.Equal(0, ResetAttribute(Handle, selector, 11));
             Assert.True(GetAttributeF64(Handle, selector, 11, out _) < 0);
+
+            // A null selector names the default signal, as "" does.
+            Assert.Equal(0, SetAttributeI32(Handle, null, 12, 3));
+            Assert.Equal(3, I32("", 12));
         }
 
         [Fact]
